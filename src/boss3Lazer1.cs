@@ -1,0 +1,48 @@
+using UnityEngine;
+
+	[System.Serializable]
+	public class boss3Lazer1 : MonoBehaviour 
+	{
+		
+		public float speed = 5;
+		
+	
+		void Start () 
+		{
+			// Translate in Update uses local axes, so this tilt turns the downward motion into a
+			// diagonal path.
+			transform.Rotate(0,Time.deltaTime,15,Space.World);
+	
+		}
+		void Update () 
+		{
+				
+			transform.Translate(new Vector3(0,speed*Time.deltaTime*-1,0));
+			Destroy(gameObject,7);
+			float x = Enemy_Health1.curHealth;
+			float y = Enemy_Health2.curHealth;
+			float z = Enemy_Health3.curHealth;
+			float o = Enemy_Health4.curHealth;
+			float p = Enemy_Health5.curHealth;
+			if(x<0||y<0||z<0||o<0||p<0)
+				Destroy(gameObject);
+				
+		}
+		
+		void OnCollisionEnter(Collision collision)
+		{
+			if(collision.gameObject.tag == "Player")
+					Destroy(gameObject);
+			if(collision.gameObject.tag == "lower")
+					Destroy(gameObject);
+			if(collision.gameObject.tag == "Left")
+					Destroy(gameObject);
+			if(collision.gameObject.tag == "Right")
+					Destroy(gameObject);
+		}
+		
+		void Main()
+		{
+		
+		}
+	}
