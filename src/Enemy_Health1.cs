@@ -140,7 +140,7 @@ public class Enemy_Health1 : MonoBehaviour
 	{
 			yield return new WaitForSeconds(0.8f);
 			Debug.Log("wait");
-				int i=selection.i;
+				int i=selection.LevelIndex;
 				 Application.LoadLevel("SelectLevel");
 	}
 	/// <summary>

@@ -137,7 +137,7 @@ public class Enemy_Health2 : MonoBehaviour {
 		
 		Debug.Log("wait");
 		
-		int i=selection.i;
+		int i=selection.LevelIndex;
 		Application.LoadLevel("SelectLevel");
 	} 
 

@@ -109,7 +109,7 @@ public class Enemy_Health5 : MonoBehaviour
 	{
 		yield return new WaitForSeconds(0.8f);
 		Debug.Log("wait");
-		int i = selection.i;
+		int i = selection.LevelIndex;
 		Application.LoadLevel("SelectLevel");
 	}
 	

@@ -1,0 +1,45 @@
+// Starts the example as a new program with the given prefs, runs typed commands and reads the
+// scene. The game's static fields are put back to their first values, as a new process has them.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class Session
+{
+	static readonly Dictionary<FieldInfo, object> statics = typeof(Score).Assembly.GetTypes()
+		.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+		.Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
+
+	readonly StringWriter output = new StringWriter();
+	public readonly Host host;
+
+	public Session(string prefs = "")
+	{
+		foreach (var s in statics) s.Key.SetValue(null, s.Value);
+		Console.SetError(TextWriter.Null);
+		string file = Path.GetTempFileName();
+		File.WriteAllText(file, prefs.Replace(' ', '\n'));
+		host = new Host(file, output);
+	}
+
+	// Runs the commands and returns what they printed.
+	public string Run(params string[] commands)
+	{
+		int start = output.ToString().Length;
+		foreach (string c in commands) host.Run(c);
+		return output.ToString().Substring(start);
+	}
+
+	public static GameObject Obj(string name) { return GameObject.Find(name); }
+	public static T Get<T>(string name) where T : Component { return GameObject.Find(name).GetComponent<T>(); }
+	public static int Pref(string key) { return PlayerPrefs.GetInt(key); }
+	public static string Text(string name) { return Get<GUIText>(name).text; }
+	public static Vector3 Pos(string name) { return Obj(name).transform.position; }
+	public static List<GameObject> All(string name) { return Engine.Live().Where(g => g.name == name).ToList(); }
+}
