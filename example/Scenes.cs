@@ -110,10 +110,10 @@ public static class Scenes
 		Obj("Rotor", 0, -4, "Untagged", typeof(rotor), typeof(FollowTransform));
 		maps["Rotor"] = "targetTransform=Player_Heli";
 		// The player scripts stop a move to the right on a "Left" contact, so that wall stands on the right.
-		Wall("Left", 5, 0.5f, 1, 14);
-		Wall("Right", -5, 0.5f, 1, 14);
-		Wall("upper", 0, 6, 12, 1);
-		Wall("lower", 0, -5.5f, 12, 1);
+		Wall("Left", 5, 0.5f, 1, 40);
+		Wall("Right", -5, 0.5f, 1, 40);
+		Wall("upper", 0, 6, 40, 1);
+		Wall("lower", 0, -5.5f, 40, 1);
 
 		Obj("score", 0, 0, "Untagged", typeof(Score)).AddComponent<GUIText>();
 		maps["score"] = "scoring=score";

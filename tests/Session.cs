@@ -36,6 +36,19 @@ public class Session
 		return output.ToString().Substring(start);
 	}
 
+	// Runs frames for that long and lists each object that entered the scene, with the time it was first seen.
+	public List<Tuple<float, GameObject>> Spawned(float seconds)
+	{
+		HashSet<GameObject> seen = new HashSet<GameObject>(Engine.Live());
+		List<Tuple<float, GameObject>> spawned = new List<Tuple<float, GameObject>>();
+		for (int i = 0; i < Math.Round(seconds / Engine.frameTime); i++)
+		{
+			host.Frames(1);
+			foreach (GameObject g in Engine.Live().Where(seen.Add)) spawned.Add(Tuple.Create(Time.time, g));
+		}
+		return spawned;
+	}
+
 	public static GameObject Obj(string name) { return GameObject.Find(name); }
 	public static T Get<T>(string name) where T : Component { return GameObject.Find(name).GetComponent<T>(); }
 	public static int Pref(string key) { return PlayerPrefs.GetInt(key); }
