@@ -69,11 +69,13 @@ public class LevelTests
 		s.Run("load Level" + level);
 		float start = Time.time;
 		Obj("Player_Heli").transform.position = new Vector3(-4, -4, 1);
-		List<Tuple<float, GameObject>> spawned = s.Spawned(timer + 31);
+		var spawned = s.Spawned(timer + 31);
 		foreach (string[] first in firsts.Split(' ').Select(f => f.Split('=')))
 			Assert.InRange(spawned.First(p => p.Item2.name == first[0] + "(Clone)").Item1 - start, float.Parse(first[1]), float.Parse(first[1]) + 0.1f);
-		Tuple<float, GameObject> boss = spawned.Single(p => p.Item2.name == "BossEnemy(Clone)");
+		var boss = spawned.Single(p => p.Item2.name == "BossEnemy(Clone)");
 		Assert.InRange(boss.Item1 - start, timer, timer + 0.1f);
+		if (level == 3) Assert.True(boss.Item3.x >= 2.5f && boss.Item3.x <= 3 && boss.Item3.y >= -1 && boss.Item3.y <= 5);
+		else Assert.Equal(new[] { bossX, bossY }, new[] { boss.Item3.x, boss.Item3.y });
 		Assert.DoesNotContain(spawned, p => p.Item1 > boss.Item1 && waves.Contains(p.Item2.name.Replace("(Clone)", "")));
 		Assert.DoesNotContain(Engine.Live(), g => waves.Contains(g.name.Replace("(Clone)", "")));
 		if (level == 1) Assert.Equal(3, spawned.Where(p => p.Item2.name == "enemyJet(Clone)").Take(2).Select(p => p.Item1).Aggregate((a, b) => b - a), 1);

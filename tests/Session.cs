@@ -36,15 +36,15 @@ public class Session
 		return output.ToString().Substring(start);
 	}
 
-	// Runs frames for that long and lists each object that entered the scene, with the time it was first seen.
-	public List<Tuple<float, GameObject>> Spawned(float seconds)
+	// Runs frames for that long and lists each object that entered the scene, with the time and place it was first seen.
+	public List<Tuple<float, GameObject, Vector3>> Spawned(float seconds)
 	{
 		HashSet<GameObject> seen = new HashSet<GameObject>(Engine.Live());
-		List<Tuple<float, GameObject>> spawned = new List<Tuple<float, GameObject>>();
+		List<Tuple<float, GameObject, Vector3>> spawned = new List<Tuple<float, GameObject, Vector3>>();
 		for (int i = 0; i < Math.Round(seconds / Engine.frameTime); i++)
 		{
 			host.Frames(1);
-			foreach (GameObject g in Engine.Live().Where(seen.Add)) spawned.Add(Tuple.Create(Time.time, g));
+			foreach (GameObject g in Engine.Live().Where(seen.Add)) spawned.Add(Tuple.Create(Time.time, g, g.transform.position));
 		}
 		return spawned;
 	}
