@@ -165,7 +165,7 @@ public static class Scenes
 		Prefab("lifeUp", "life_Up", 0.5f, typeof(throw_Life));
 		Prefab("throwBoost", "throw_boost", 0.5f, typeof(ThrowBoost));
 		Prefab("fireUp", "Untagged", 0, typeof(ScaleDownAndDestroy));
-		Prefab("explosion", "Untagged", 0, typeof(Explossion)).GetComponent<Explossion>().fps = 20;
+		Prefab("explosion", "Untagged", 0, typeof(Explossion)).GetComponent<Explossion>().fps = 10;
 		Prefab("smallExplosion", "Untagged", 0, typeof(Small_Expolsion));
 		Prefab("bigExplosion", "Untagged", 0, typeof(bigExplosion));
 		foreach (Type t in new[] { typeof(enemyShip), typeof(enemyShip1), typeof(Jet), typeof(enemyJet), typeof(EnemyJet), typeof(Plane3),

@@ -6,19 +6,6 @@ using static Session;
 
 public class EnemyTests
 {
-	// A level with no waves, boss or automatic fire, so that only what a test spawns moves.
-	static Session Quiet(int level)
-	{
-		Session s = new Session("lives=4");
-		s.Run("load Level" + level);
-		foreach (MonoBehaviour b in Obj("Player_Heli").GetComponents<MonoBehaviour>())
-			foreach (string m in b.GetType().GetMethods().Select(m => m.Name).Distinct()) b.CancelInvoke(m);
-		Obj("Player_Heli").GetComponent<Plyr_script4>().timer = 1000;
-		return s;
-	}
-
-	static GameObject Spawn(string prefab, float x, float y) { return UnityEngine.Object.Instantiate(Scenes.prefabs[prefab], new Vector3(x, y, 1), Quaternion.identity); }
-
 	// Where the craft is 1 s after it is spawned at (x, y) (absolute for the movers that ignore
 	// where they start), its shots in the first 0.9 s, and its lifetime on its timer (0: it
 	// leaves by a wall within 20 s; -1: nothing removes it).

@@ -49,6 +49,22 @@ public class Session
 		return spawned;
 	}
 
+	// A level with no waves, boss, life-ups or automatic fire, so that only what a test spawns acts.
+	public static Session Quiet(int level, string prefs = "lives=4")
+	{
+		Session s = new Session(prefs);
+		s.Run("load Level" + level);
+		foreach (MonoBehaviour b in Obj("Player_Heli").GetComponents<MonoBehaviour>())
+		{
+			foreach (string m in b.GetType().GetMethods().Select(m => m.Name).Distinct()) b.CancelInvoke(m);
+			FieldInfo timer = b.GetType().GetField("timer");
+			if (timer != null) timer.SetValue(b, 1000f);
+		}
+		return s;
+	}
+
+	public static GameObject Spawn(string prefab, float x, float y) { return UnityEngine.Object.Instantiate(Scenes.prefabs[prefab], new Vector3(x, y, 1), Quaternion.identity); }
+
 	public static GameObject Obj(string name) { return GameObject.Find(name); }
 	public static T Get<T>(string name) where T : Component { return GameObject.Find(name).GetComponent<T>(); }
 	public static int Pref(string key) { return PlayerPrefs.GetInt(key); }
