@@ -1,6 +1,7 @@
 // The engine player's part: starts the game in "StartScene 1", turns typed commands into frames,
 // touches, keys and mouse clicks, and prints what the screen holds.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -37,9 +38,19 @@ public class Host
 		int space = line.IndexOf(' ');
 		string command = space < 0 ? line : line.Substring(0, space);
 		string rest = space < 0 ? "" : line.Substring(space + 1).Trim();
+		try { Command(command, rest); }
+		catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException || e is KeyNotFoundException)
+		{
+			output.WriteLine("cannot " + line + ": " + e.Message);
+		}
+		return command != "quit" && !Engine.quit;
+	}
+
+	void Command(string command, string rest)
+	{
 		switch (command)
 		{
-			case "quit": return false;
+			case "quit": break;
 			case "load": Application.LoadLevel(rest); Frames(1); break;
 			case "tap":
 				Vector2 at = Point(rest);
@@ -80,9 +91,8 @@ public class Host
 			case "prefs":
 				foreach (var p in PlayerPrefs.values) output.WriteLine(p.Key + "=" + p.Value);
 				break;
-			default: output.WriteLine("unknown command: " + line); break;
+			default: throw new ArgumentException("no such command");
 		}
-		return !Engine.quit;
 	}
 
 	static float[] Numbers(string text)

@@ -113,7 +113,7 @@ namespace UnityEngine
 		internal static System.Random rng = new System.Random(1);
 
 		// Both ends included; reversed bounds allowed.
-		public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
+		public static float Range(float min, float max) { return min + rng.Next(0, 1 << 24) / (float)((1 << 24) - 1) * (max - min); }
 
 		// The upper bound is excluded; with reversed bounds the first is included and the second not.
 		public static int Range(int min, int max)

@@ -10,11 +10,7 @@ public class LevelTests
 	static float Lazers(float x) { return All("lazer(Clone)").Count(g => Math.Abs(g.transform.position.x - x) < 0.001f); }
 
 	[Theory]
-	[InlineData(1)]
-	[InlineData(2)]
-	[InlineData(3)]
-	[InlineData(4)]
-	[InlineData(5)]
+	[MemberData(nameof(Levels), MemberType = typeof(Session))]
 	public void PlayerFliesFiresAndBoosts(int level)
 	{
 		Session s = new Session("lives=4");

@@ -19,6 +19,9 @@ public class MenuTests
 		Assert.True(Get<AudioSource>("Menu").isPlaying);
 		Assert.Equal("audiobSelectors1", Get<GUITexture>("audiob").texture.name);
 		Assert.Contains("open https://play.google.com/store/apps/developer?id=Example+Games", s.Run("tap more"));
+		Assert.Contains("no scene: Nowhere", s.Run("load Nowhere"));
+		Assert.Contains("cannot tap nothing", s.Run("tap nothing"));
+		Assert.Equal("StartScene 1", Application.loadedLevelName);
 		Assert.Contains("scene: SelectLevel", s.Run("tap play"));
 		Assert.Contains("scene: StartScene 1", s.Run("tap back"));
 		Assert.Contains("quit", s.Run("key Escape"));

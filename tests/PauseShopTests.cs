@@ -7,11 +7,7 @@ using static Session;
 public class PauseShopTests
 {
 	[Theory]
-	[InlineData(1)]
-	[InlineData(2)]
-	[InlineData(3)]
-	[InlineData(4)]
-	[InlineData(5)]
+	[MemberData(nameof(Levels), MemberType = typeof(Session))]
 	public void PauseFreezesPlayAndResumeHomeAndReplayRestoreIt(int level)
 	{
 		Session s = new Session("lives=4");

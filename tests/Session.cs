@@ -16,6 +16,8 @@ public class Session
 		.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 		.Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
 
+	public static readonly TheoryData<int> Levels = new TheoryData<int> { 1, 2, 3, 4, 5 };
+
 	readonly StringWriter output = new StringWriter();
 	public readonly Host host;
 
