@@ -152,7 +152,7 @@ public static class Scenes
 		Path("New Path 42", 2, 2, -3, 0, 3, -3, -2, -7);
 		Path("New Path 51", 0, 1.5f, 6, 3.2f);
 		Path("New Path 52", 0, 1.5f, -6, 3.2f);
-		if (n == 5) Obj("boss5", 0, 3.5f, "boss5", typeof(Boss5), typeof(Animation));
+		if (n == 5) Obj("boss5", 0, 3.5f, "boss5", typeof(Boss5), typeof(Animation), typeof(bossRotor));
 
 		Prefab("lazer", "lazer", 0.2f, typeof(LazerScript));
 		Prefab("Dlazer", "lazer", 0.2f, typeof(Dlazer));
