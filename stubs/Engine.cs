@@ -22,7 +22,7 @@ namespace UnityEngine
 		internal static string pendingLoad;
 		internal static List<Invocation> invokes = new List<Invocation>();
 		static List<Routine> routines = new List<Routine>();
-		static Dictionary<Object, float> destroys = new Dictionary<Object, float>();
+		static Dictionary<Object, float> destroys = new Dictionary<Object, float>(ReferenceEqualityComparer.Instance);
 		static HashSet<Tuple<GameObject, GameObject>> contacts = new HashSet<Tuple<GameObject, GameObject>>();
 		static Dictionary<Tuple<Type, string>, MethodInfo> methods = new Dictionary<Tuple<Type, string>, MethodInfo>();
 		static int frameCount;
@@ -231,7 +231,7 @@ namespace UnityEngine
 		static void Kill(Object obj)
 		{
 			GameObject g = obj as GameObject;
-			if (g != null)
+			if ((object)g != null)
 			{
 				g.dead = true;
 				scene.Remove(g);
