@@ -10,6 +10,7 @@ public static class Scenes
 {
 	public static Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
 	static Dictionary<string, string> maps = new Dictionary<string, string>();
+	static string common;
 	static int slot;
 
 	static readonly Type[] needsAudio = { typeof(Booster), typeof(Small_Expolsion), typeof(bigExplosion), typeof(GameoverGUI), typeof(GameoverGUI1),
@@ -73,6 +74,7 @@ public static class Scenes
 	{
 		prefabs.Clear();
 		maps.Clear();
+		common = shared;
 		slot = 0;
 		content();
 		foreach (GameObject g in Engine.scene.Concat(prefabs.Values).ToList()) Wire(g);
@@ -188,8 +190,7 @@ public static class Scenes
 			Prefab(t.Name, "bossLazer", 0.2f, t);
 		GameObject boss = Prefab("BossEnemy", "BossEnemy", 0, level.boss.Concat(new[] { typeof(bossRotor) }).ToArray());
 		boss.AddComponent<BoxCollider>().size = new Vector3(3, 1.5f, 1);
-		foreach (string name in Engine.scene.Concat(prefabs.Values).Select(g => g.name).ToList())
-			maps[name] = (maps.ContainsKey(name) ? maps[name] + " " : "") + level.spawns;
+		common += " " + level.spawns;
 	}
 
 	static GameObject Obj(string name, float x = 0, float y = 0, string tag = "Untagged", params Type[] scripts)
@@ -243,26 +244,28 @@ public static class Scenes
 		p.nodes = Enumerable.Range(0, xy.Length / 2).Select(i => new Vector3(xy[2 * i], xy[2 * i + 1], 1)).ToArray();
 	}
 
-	// Sets each empty public field of the object's scripts: from the object's own map, the shared
-	// map, a scene object or prefab of the field's name, or a blank named placeholder.
+	// Sets each empty public field of the object's scripts: from the object's own map, the scene's
+	// common map, a scene object or prefab of the field's name, or a blank named placeholder.
 	static void Wire(GameObject g)
 	{
 		string map;
 		maps.TryGetValue(g.name, out map);
-		Dictionary<string, string> names = (shared + " " + map).Split(' ').Where(p => p.Contains("="))
+		Dictionary<string, string> names = (common + " " + map).Split(' ').Where(p => p.Contains("="))
 			.Select(p => p.Split('=')).GroupBy(p => p[0]).ToDictionary(p => p.Key, p => p.Last()[1]);
 		foreach (MonoBehaviour b in g.GetComponents<MonoBehaviour>())
 			foreach (var f in b.GetType().GetFields().Where(f => !f.IsStatic && f.GetValue(b) == null))
 			{
-				string name;
-				if (!names.TryGetValue(b.GetType().Name + "." + f.Name, out name) && !names.TryGetValue(f.Name, out name)) name = f.Name;
-				GameObject target = Named(name);
 				if (f.FieldType == typeof(AudioClip)) f.SetValue(b, new AudioClip(f.Name));
 				else if (f.FieldType == typeof(Texture2D)) f.SetValue(b, new Texture2D(f.Name));
 				else if (f.FieldType == typeof(Texture2D[]))
 					f.SetValue(b, Enumerable.Range(0, f.Name.EndsWith("_array") ? 5 : 2).Select(i => new Texture2D(f.Name + i)).ToArray());
-				else if (target != null && f.FieldType == typeof(GameObject)) f.SetValue(b, target);
-				else if (target != null && typeof(Component).IsAssignableFrom(f.FieldType)) f.SetValue(b, target.GetComponent(f.FieldType));
+				else if (f.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(f.FieldType))
+				{
+					string name;
+					if (!names.TryGetValue(b.GetType().Name + "." + f.Name, out name) && !names.TryGetValue(f.Name, out name)) name = f.Name;
+					GameObject target = Named(name);
+					if (target != null) f.SetValue(b, f.FieldType == typeof(GameObject) ? target : (object)target.GetComponent(f.FieldType));
+				}
 			}
 	}
 
