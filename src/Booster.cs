@@ -11,7 +11,13 @@ public class Booster : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		
+		// PlayerPrefs "ON" 0 plays the sound once, as the booster appears, and 1 stops it.
+		if (PlayerPrefs.GetInt ("ON") == 0) {
+			audio.PlayOneShot(boost_sound);	
+		}
+		else if (PlayerPrefs.GetInt ("ON") == 1) {
+			audio.Stop();	
+		}
 	}
 	
 	// Update is called once per frame
@@ -19,14 +25,6 @@ public class Booster : MonoBehaviour
 	{
 	
 		transform.Translate (new Vector3 (0, speed * Time.deltaTime, 0));
-		// PlayerPrefs "ON" 0 plays the sound and 1 stops it; PlayOneShot runs every frame while it
-		// is 0.
-		if (PlayerPrefs.GetInt ("ON") == 0) {
-			audio.PlayOneShot(boost_sound);	
-		}
-		else if (PlayerPrefs.GetInt ("ON") == 1) {
-			audio.Stop();	
-		}
 	
 		// Lifetime is 3.5 seconds counted from the first Update.
 		Destroy (gameObject, 3.5f);

@@ -41,6 +41,8 @@ public class Camerashake : MonoBehaviour {
              shake_intensity -= shake_decay;
      }else if(Shaking){
              Shaking = false;
+             transform.position = originPosition;
+             transform.rotation = originRotation;
      }
 	}
 	

@@ -50,11 +50,11 @@ public class Enemy_Health1 : MonoBehaviour
 	void OnGUI()	{
 
 	// Bar background is 100 by 200 layout units.
-	GUI.Box(new Rect((Screen.width/2 + 920)*x,((Screen.height/2-120)* y) ,100 * x , 200 * y),string.Empty,bgImage);
+	GUI.Box(new Rect(920*x,((Screen.height/2-120)* y) ,100 * x , 200 * y),string.Empty,bgImage);
 			
 			// Foreground height is 2*(max-cur), so it grows as health drops: at 60 of 100 it is 80
 			// units tall.
-			GUI.Box(new Rect((Screen.width / 2 + 920) * x, ((Screen.height / 2 - 120) * y), 100 * x , (2 * (maxHealth - curHealth)) * y ), curHealth + "/" + maxHealth, fgImage);	
+			GUI.Box(new Rect(920 * x, ((Screen.height / 2 - 120) * y), 100 * x , (2 * (maxHealth - curHealth)) * y ), curHealth + "/" + maxHealth, fgImage);	
 	}
 	
 	 /// <summary>
@@ -82,8 +82,9 @@ public class Enemy_Health1 : MonoBehaviour
 				AddjustCurrentHealth (-10);   
 						}
 		// Runs on the collision that brings health to 0 or below.
-		if (curHealth <= 0)
+		if (curHealth <= 0 && isNotDead)
 		{
+			 isNotDead = false;
 			 Boss=GameObject.Find("BossEnemy");
 			 // Destroy is deferred to the end of the frame, so the rest of this block still runs.
 			 Destroy(gameObject);
@@ -116,21 +117,21 @@ public class Enemy_Health1 : MonoBehaviour
 			
 			bestScore();
 			
-			// Records the level just beaten; the value only depends on which scene is loaded.
+			// Records the highest level beaten; replaying an earlier level keeps it.
 			if (Application.loadedLevelName == "Level1") {
-				PlayerPrefs.SetInt ("unlocked", 1);
+				PlayerPrefs.SetInt ("unlocked", Mathf.Max(1, PlayerPrefs.GetInt("unlocked")));
 			} 
 			else if (Application.loadedLevelName == "Level2")
 			{
-				PlayerPrefs.SetInt ("unlocked",2);
+				PlayerPrefs.SetInt ("unlocked",Mathf.Max(2, PlayerPrefs.GetInt("unlocked")));
 			}
 			else if (Application.loadedLevelName == "Level3")
 			{
-				PlayerPrefs.SetInt ("unlocked",3);
+				PlayerPrefs.SetInt ("unlocked",Mathf.Max(3, PlayerPrefs.GetInt("unlocked")));
 			}
 			else if (Application.loadedLevelName == "Level4")
 			{
-				PlayerPrefs.SetInt ("unlocked",4);
+				PlayerPrefs.SetInt ("unlocked",Mathf.Max(4, PlayerPrefs.GetInt("unlocked")));
 			}
 			   }
 		

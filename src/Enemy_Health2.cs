@@ -48,10 +48,10 @@ public class Enemy_Health2 : MonoBehaviour {
 	}
 	void OnGUI() {
 		
-		GUI.Box (new Rect ((Screen.width/2+920)*x, (Screen.height/2-120) *y,(100) *x,(200) *y), "",bgImage);
+		GUI.Box (new Rect (920*x, (Screen.height/2-120) *y,(100) *x,(200) *y), "",bgImage);
 		// The foreground box grows with damage taken: at 60 health it is 2*(100-60)=80 pixels tall
 		// over the 200-pixel background.
-		GUI.Box (new Rect ((Screen.width/2+920)*x, (Screen.height/2-120) *y,(100) *x,2*( (maxHealth)-(curHealth)) *y), curHealth+"/"+maxHealth,fgImage);
+		GUI.Box (new Rect (920*x, (Screen.height/2-120) *y,(100) *x,2*( (maxHealth)-(curHealth)) *y), curHealth+"/"+maxHealth,fgImage);
 
 
 	
@@ -83,9 +83,9 @@ public class Enemy_Health2 : MonoBehaviour {
 		}
 
 
-		// This runs on every hit once health reaches zero, so a second hit after death repeats the
-		// explosion, unlock and score save.
-		if (curHealth <= 0) {
+		// Runs once, on the hit that brings health to zero or below.
+		if (curHealth <= 0 && isNotDead) {
+			isNotDead = false;
 
 			Boss=GameObject.Find("BossEnemy");
 		
@@ -113,19 +113,19 @@ public class Enemy_Health2 : MonoBehaviour {
 
 			bestScore();
 
-			// Each level writes its own number to "unlocked", so the value is the highest level
-			// beaten here, not a running maximum.
+			// Each level raises "unlocked" to its own number, so the value is the highest level
+			// beaten, a running maximum.
 			if(Application.loadedLevelName=="Level1"){
-				PlayerPrefs.SetInt("unlocked",1);
+				PlayerPrefs.SetInt("unlocked",Mathf.Max(1, PlayerPrefs.GetInt("unlocked")));
 			}
 			else if(Application.loadedLevelName=="Level2"){
-				PlayerPrefs.SetInt("unlocked",2);
+				PlayerPrefs.SetInt("unlocked",Mathf.Max(2, PlayerPrefs.GetInt("unlocked")));
 			}
 			else if(Application.loadedLevelName=="Level3"){
-				PlayerPrefs.SetInt("unlocked",3);
+				PlayerPrefs.SetInt("unlocked",Mathf.Max(3, PlayerPrefs.GetInt("unlocked")));
 			}
 			else if(Application.loadedLevelName=="Level4"){
-				PlayerPrefs.SetInt("unlocked",4);
+				PlayerPrefs.SetInt("unlocked",Mathf.Max(4, PlayerPrefs.GetInt("unlocked")));
 			}
 		}
 	

@@ -43,8 +43,8 @@ public class Enemy_Health3 : MonoBehaviour {
 	public virtual void OnGUI() {
 		// Boss health bar: the background is 200 high in layout units, and the foreground grows 2
 		// units for each point lost, so at 40 health it is 120 high.
-		GUI.Box(new Rect((Screen.width/2 + 920) * x, ((Screen.height/2) - 120) * y, 100 * x, 200 * y), string.Empty, bgImage);
-		GUI.Box(new Rect((Screen.width/2 + 920) * x, ((Screen.height/2) - 120) * y, 100 * x, 2 * (maxHealth - curHealth) * y), (curHealth + "/") + maxHealth, fgImage);
+		GUI.Box(new Rect(920 * x, ((Screen.height/2) - 120) * y, 100 * x, 200 * y), string.Empty, bgImage);
+		GUI.Box(new Rect(920 * x, ((Screen.height/2) - 120) * y, 100 * x, 2 * (maxHealth - curHealth) * y), (curHealth + "/") + maxHealth, fgImage);
 	}
 	
 	public virtual void AddjustCurrentHealth(float adj) {
@@ -65,9 +65,10 @@ public class Enemy_Health3 : MonoBehaviour {
 		if(collision.gameObject.tag == "booster") {
 			AddjustCurrentHealth(-8.00f);
 		}
-		// Checked on every collision, so the death steps run on the first hit that takes health to
-		// 0 or below.
-		if(curHealth <= 0) {
+		// Checked on every collision, so the death steps run once, on the first hit that takes
+		// health to 0 or below.
+		if(curHealth <= 0 && isNotDead) {
+			isNotDead = false;
 			Boss = GameObject.Find("BossEnemy");
 			GameObject.Destroy(this.gameObject);
 			float xPos;
@@ -86,20 +87,20 @@ public class Enemy_Health3 : MonoBehaviour {
 			Debug.Log("audiostop");
 			bestScore();
 			{
-				// Saves the number of the level just beaten as "unlocked", by scene name; other
+				// Raises "unlocked" to the number of the level just beaten, by scene name; other
 				// scenes change nothing.
 				string scope5 = Application.loadedLevelName;
 				if(scope5 == "Level1") {
-					PlayerPrefs.SetInt("unlocked", 1);
+					PlayerPrefs.SetInt("unlocked", Mathf.Max(1, PlayerPrefs.GetInt("unlocked")));
 				}
 				else if(scope5 == "Level2") {
-					PlayerPrefs.SetInt("unlocked", 2);
+					PlayerPrefs.SetInt("unlocked", Mathf.Max(2, PlayerPrefs.GetInt("unlocked")));
 				}
 				else if(scope5 == "Level3") {
-					PlayerPrefs.SetInt("unlocked", 3);
+					PlayerPrefs.SetInt("unlocked", Mathf.Max(3, PlayerPrefs.GetInt("unlocked")));
 				}
 				else if(scope5 == "Level4") {
-					PlayerPrefs.SetInt("unlocked", 4);
+					PlayerPrefs.SetInt("unlocked", Mathf.Max(4, PlayerPrefs.GetInt("unlocked")));
 				}
 			}
 		}

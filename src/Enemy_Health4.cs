@@ -49,6 +49,7 @@ public class Enemy_Health4: MonoBehaviour
         resolution = new Vector2(Screen.width, Screen.height);
         x = Screen.width / 1366f;
         y = Screen.height / 768f;
+        curHealth = maxHealth;
     }
     
     /// <summary>
@@ -60,11 +61,11 @@ public class Enemy_Health4: MonoBehaviour
     //draws the enemy health bar
     public virtual void  OnGUI()
     {
-        // Both offset and size are multiplied by the scale, so position grows with the square of
-        // screen size.
-        GUI.Box(new Rect((Screen.width / 2 + 920) * x, (Screen.height / 2 - 120) * y, 100 * x, 200 * y), "", bgImage);
+        // The top offset and the size are multiplied by the scale, so the top grows with the
+        // square of screen height.
+        GUI.Box(new Rect(920 * x, (Screen.height / 2 - 120) * y, 100 * x, 200 * y), "", bgImage);
         // Fill height is 2 px per lost point, e.g. 40 lost of 100 fills 80 of the 200-px box.
-        GUI.Box(new Rect((Screen.width / 2 + 920) * x, (Screen.height / 2 - 120) * y, 100 * x, 2 * (maxHealth - curHealth) * y), curHealth + "/" + maxHealth, fgImage);
+        GUI.Box(new Rect(920 * x, (Screen.height / 2 - 120) * y, 100 * x, 2 * (maxHealth - curHealth) * y), curHealth + "/" + maxHealth, fgImage);
     }
     //AdjustCurrentHealth gives the player's health 
     //parameters: adj integer characters healths such as 5 or 10. it can be positive to increase health or negative to decrease health
@@ -104,7 +105,8 @@ public class Enemy_Health4: MonoBehaviour
         
         
         //check if the enemy is dead
-        if (curHealth <= 0) {
+        if (curHealth <= 0 && isNotDead) {
+            isNotDead = false;
             //find and assign 
             Boss = GameObject.Find("BossEnemy");
             
@@ -140,15 +142,14 @@ public class Enemy_Health4: MonoBehaviour
             bestScore();
             //levle unlocks 
             if (Application.loadedLevelName == "Level1") {
-                // Unlock is written as a fixed number per level, so replaying an earlier level
-                // lowers a higher saved unlock.
-                PlayerPrefs.SetInt("unlocked", 1);
+                // Unlock only rises, so replaying an earlier level keeps a higher saved unlock.
+                PlayerPrefs.SetInt("unlocked", Mathf.Max(1, PlayerPrefs.GetInt("unlocked")));
             } else if (Application.loadedLevelName == "Level2") {
-                PlayerPrefs.SetInt("unlocked", 2);
+                PlayerPrefs.SetInt("unlocked", Mathf.Max(2, PlayerPrefs.GetInt("unlocked")));
             } else if (Application.loadedLevelName == "Level3") {
-                PlayerPrefs.SetInt("unlocked", 3);
+                PlayerPrefs.SetInt("unlocked", Mathf.Max(3, PlayerPrefs.GetInt("unlocked")));
             } else if (Application.loadedLevelName == "Level4") {
-                PlayerPrefs.SetInt("unlocked", 4);
+                PlayerPrefs.SetInt("unlocked", Mathf.Max(4, PlayerPrefs.GetInt("unlocked")));
             }
         }
             

@@ -37,10 +37,10 @@ public class Enemy_Health5 : MonoBehaviour
 	
 	public virtual void  OnGUI ()
 	{
-		GUI.Box(new Rect(((Screen.width / 2) + 920) * x, ((Screen.height / 2) - 120) * y, 100 * x, 200 * y), string.Empty, bgImage);
+		GUI.Box(new Rect(920 * x, ((Screen.height / 2) - 120) * y, 100 * x, 200 * y), string.Empty, bgImage);
 		// Foreground height grows with damage taken: at 70/100 it is 2*30 = 60 reference pixels
 		// out of the 200-pixel background.
-		GUI.Box(new Rect(((Screen.width / 2) + 920) * x, ((Screen.height / 2) - 120) * y, 100 * x, (2 * (maxHealth - curHealth)) * y), curHealth + "/" + maxHealth, fgImage);
+		GUI.Box(new Rect(920 * x, ((Screen.height / 2) - 120) * y, 100 * x, (2 * (maxHealth - curHealth)) * y), curHealth + "/" + maxHealth, fgImage);
 	}
 	
 	public virtual void  AddjustCurrentHealth ( float adj  )
@@ -66,10 +66,11 @@ public class Enemy_Health5 : MonoBehaviour
 		{
 			AddjustCurrentHealth(-10);
 		}
-		// Checked after every collision, so the win sequence runs on the hit that brings health to
-		// zero or below.
-		if (!(curHealth > 0))
+		// Checked after every collision, so the win sequence runs once, on the hit that brings
+		// health to zero or below.
+		if (!(curHealth > 0) && isNotDead)
 		{
+			isNotDead = false;
 			this.Boss = GameObject.Find("BossEnemy");
 			Destroy(gameObject);
 			float x = transform.position.x;
@@ -88,19 +89,19 @@ public class Enemy_Health5 : MonoBehaviour
 			// Each level unlocks the one after it; scenes not listed here unlock nothing.
 			if (Application.loadedLevelName == "Level1")
 			{
-				PlayerPrefs.SetInt("unlocked" , 1);
+				PlayerPrefs.SetInt("unlocked" , Mathf.Max(1, PlayerPrefs.GetInt("unlocked")));
 			}
 			else if (Application.loadedLevelName == "Level2")
 			{
-				PlayerPrefs.SetInt("unlocked" , 2);
+				PlayerPrefs.SetInt("unlocked" , Mathf.Max(2, PlayerPrefs.GetInt("unlocked")));
 			}
 			else if (Application.loadedLevelName == "Level3")
 			{
-				PlayerPrefs.SetInt("unlocked" , 3);
+				PlayerPrefs.SetInt("unlocked" , Mathf.Max(3, PlayerPrefs.GetInt("unlocked")));
 			}
 			else if (Application.loadedLevelName == "Level4")
 			{
-				PlayerPrefs.SetInt("unlocked" , 4);
+				PlayerPrefs.SetInt("unlocked" , Mathf.Max(4, PlayerPrefs.GetInt("unlocked")));
 			}
 		}
 	}

@@ -14,11 +14,13 @@ public class Explossion : MonoBehaviour {
     public Vector2 offset;	
 	
 	public bool playing = true;
+	float startTime;
 
 	// Use this for initialization
 	void Start () {
 	
 		totalCells = colCount * rowCount;
+		startTime = Time.time;
         renderer.material.mainTextureOffset = new Vector2(0,0);
 	}
 	
@@ -37,13 +39,12 @@ public class Explossion : MonoBehaviour {
 	}
 	
 	 /// <summary>
-	 /// Index comes from Time.time, not the time since spawn, so an explosion made later starts
-	 /// partway through the sheet.
+	 /// Index comes from the time since Start, so every explosion starts on the first cell.
 	 /// </summary>
 	 public void SetSpriteAnimation(int colCount, int rowCount, int rowNumber, int colNumber, int totalCells, int fps)
     {
         // Calculate index
-        int index = (int)(Time.time * fps);
+        int index = (int)((Time.time - startTime) * fps);
         // Repeat when exhausting all cells
         index = index % totalCells;
  

@@ -176,7 +176,10 @@ public class Start_Scene : MonoBehaviour
 
 				Application.OpenURL("https://play.google.com/store/apps/developer?id=Example+Games");
 
-				} 
+				} else if(credit.HitTest(ua.position))
+				{
+				credit.texture = creditSelectors[1];
+				}
 			
 			}
 		

@@ -15,7 +15,7 @@ public class curve_path : MonoBehaviour {
 	public float EndPointX = -3;
 	public float EndPointY = 4;
 	public float EndPointZ;
-	public float BezierTime = 1;
+	public float BezierTime;
 
 	public Transform mySphere;
 	public Transform jet_Lazer2;
@@ -31,8 +31,8 @@ public class curve_path : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// At 0.2 per second the curve takes 5 seconds from t=0 to t=1; BezierTime starts at 1 here
-		// and keeps growing, so the object runs past the end point.
+		// At 0.2 per second the curve takes 5 seconds from t=0 to t=1; BezierTime then keeps
+		// growing, so the object runs on past the end point.
 		BezierTime += Time.deltaTime * 0.2f;
 		// Quadratic Bezier: (1-t)^2*start + 2t(1-t)*control + t^2*end; at t=0.5 this gives 0.25,
 		// 0.5 and 0.25 weights.

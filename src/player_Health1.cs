@@ -92,6 +92,7 @@ public class player_Health1 : MonoBehaviour
 			Debug.Log("audiostop");
 			
 			PlayerPrefs.SetInt("fire", 0);
+			bestScore();
 			
 			// The saved lives are reset to 2 for the next game.
 			lives = 2;

@@ -102,6 +102,7 @@ public class player_Health2 : MonoBehaviour {
 				Debug.Log("audiostop");
 				PlayerPrefs.SetInt("fire", 0);
 				PlayerPrefs.SetInt("2nd", 0);
+				bestScore();
 			}
 		}
 		// x and y scale a 1366x768 layout to the current screen and are recomputed when the

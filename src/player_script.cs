@@ -215,9 +215,9 @@ if(timeOut){
 		}
 		else{
 	
-	// The mouse path lets the editor test the boost. On devices that also emit mouse events, one
-	// tap can spend both this boost and the touch boost.
-	if (Input.GetMouseButtonDown(0) && boost.HitTest(Input.mousePosition) && fire_boost>0) {
+	// The mouse path lets the editor test the boost; it is skipped while there are touches, so a
+	// device that also emits mouse events spends one boost a tap.
+	if (Input.touchCount == 0 && Input.GetMouseButtonDown(0) && boost.HitTest(Input.mousePosition) && fire_boost>0) {
          
 			int bostx=0;
 			int bosty=-4;

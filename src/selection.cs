@@ -52,10 +52,10 @@ public class selection : MonoBehaviour
 
 			audio.Stop();
 
-					this.bestScore();
-
-		// Each visit starts at the first level.
+		// Each visit starts at the first level, and shows its best score.
 		LevelIndex = 0;
+
+					this.bestScore();
 
 	}
 	

@@ -22,7 +22,8 @@ public class BossTests
 	}
 
 	// The boss's shots in its first 0.9 s, what a lazer and a booster take, how far it jumps on a
-	// hit, its health bar and death, and where "missionNext" goes.
+	// hit, its health bar (on the screen) and death, the unlock that only rises, where
+	// "missionNext" goes, and a full-health boss on a replay.
 	[Theory]
 	[InlineData(1, "bossLazer", 6, 2, 10, 0.15f, "slideDown", "Level2")]
 	[InlineData(2, "bossLazer boss3Lazer1", 4, 2, 8, 0.25f, "slideDown", "Level3")]
@@ -31,12 +32,15 @@ public class BossTests
 	[InlineData(5, "Boss4Lazr", 4, 1.5f, 10, 0, "slideDown", "SelectLevel")]
 	public void BossFightsDiesAndTheMissionCompletes(int level, string shots, int count, float lazer, float booster, float jump, string slide, string next)
 	{
-		Session s = Quiet(level, "lives=4 unlocked=0 BEST2=99999");
+		// Level4 raises the unlock from 3 to 4; the others keep a higher one.
+		Session s = Quiet(level, "lives=4 BEST2=99999 unlocked=" + (level == 4 ? 3 : 4));
 		GameObject boss = Boss(s, level);
 		if (level == 1) Object.Destroy(boss.GetComponent<Movement>());
 		var fired = s.Spawned(0.9f).Select(p => p.Item2.name.Replace("(Clone)", "")).ToList();
 		Assert.Equal(count, fired.Count(shots.Split(' ').Contains));
 		Assert.Equal("100/100", Bar());
+		Rect bar = Engine.gui.Last(i => i.kind == "box").rect;
+		Assert.True(bar.x >= 0 && bar.x + bar.width <= Screen.width);
 		float y = boss.transform.position.y;
 		Shoot(s, "lazer", boss);
 		Assert.Equal((100 - lazer) + "/100", Bar());
@@ -56,8 +60,11 @@ public class BossTests
 		Assert.False(music.isPlaying);
 		Assert.Equal("mission_Music", music.lastShot.name);
 		Assert.Equal(level == 2 ? 99999 : level == 5 ? 1555 : 555, Pref("BEST" + level));
-		Assert.Equal(level < 5 ? level : 0, Pref("unlocked"));
+		Assert.Equal(4, Pref("unlocked"));
 		Assert.Contains("scene: " + next, s.Run("tap missionNext"));
+		s.Run("load Level" + level);
+		Boss(s, level);
+		Assert.Equal("100/100", Bar());
 	}
 
 	[Fact]

@@ -49,7 +49,8 @@ public class EffectTests
 		Assert.Equal(score.ToString(), Text("score"));
 	}
 
-	// Explosions remove themselves on time and play their sound only while "ON" is 0.
+	// Explosions, made late in play, play out from their first frame, remove themselves on time and
+	// play their sound only while "ON" is 0.
 	[Theory]
 	[InlineData("explosion", 0, 4.2f, null)]
 	[InlineData("bigExplosion", 0, 3, "exp_sound")]
@@ -58,6 +59,7 @@ public class EffectTests
 	public void ExplosionsPlayOutAndGo(string prefab, int on, float life, string sound)
 	{
 		Session s = Quiet(1, "ON=" + on);
+		s.Run("wait 2");
 		GameObject blast = Spawn(prefab, 0, 0);
 		s.Run("wait 0.04");
 		AudioSource audio = blast.GetComponent<AudioSource>();
@@ -65,15 +67,12 @@ public class EffectTests
 		if (prefab == "explosion")
 		{
 			Vector2 offset = blast.renderer.material.mainTextureOffset;
-			s.Run("wait 0.1");
+			s.Run("wait 0.2");
 			Assert.NotEqual(offset, blast.renderer.material.mainTextureOffset);
-			s.Run("wait " + life);
+			life -= 0.2f;
 		}
-		else
-		{
-			s.Run("wait " + (life - 0.2f));
-			Assert.True(blast != null);
-		}
+		s.Run("wait " + (life - 0.2f));
+		Assert.True(blast != null);
 		s.Run("wait 0.3");
 		Assert.True(blast == null);
 	}
@@ -98,10 +97,8 @@ public class EffectTests
 		Assert.NotEqual(at, Pos("Camera"));
 		Assert.True((Pos("Camera") - at).magnitude <= 0.3f);
 		s.Run("wait 1");
-		Assert.True((Pos("Camera") - at).magnitude <= 0.1f);
-		Vector3 settled = Pos("Camera");
-		s.Run("wait 0.1");
-		Assert.Equal(settled, Pos("Camera"));
+		Assert.Equal(at, Pos("Camera"));
+		Assert.Equal(Quaternion.identity, Obj("Camera").transform.rotation);
 	}
 
 	// Pickups fall at their speed and go on the player, the lower wall or their timer.

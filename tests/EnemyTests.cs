@@ -28,7 +28,7 @@ public class EnemyTests
 	[InlineData("EnemyPathShooterTwo", -2, 3, 0.445f, -0.178f, false, "Plan1Lazer", 2, 15)]
 	[InlineData("stealth", 0, 1.5f, 0.222f, 0.063f, false, "Plan1Lazer", 2, 7.5f)]
 	[InlineData("stealth1", 0, 1.5f, -0.222f, 0.063f, false, "Plan1Lazer", 2, 7.5f)]
-	[InlineData("curve_path", 0, 0, -13.92f, -18.24f, true, "enemyLazer", 2, -1)]
+	[InlineData("curve_path", 0, 0, 6.28f, 16.16f, true, "enemyLazer", 2, -1)]
 	[InlineData("bossGaurd", 0, 0, 7.79f, 9.41f, true, "Boss4Lazr", 4, 0)]
 	[InlineData("bossGaurd3", 0, 0, 0, 0, false, "Boss4Lazr", 4, -1)]
 	public void CraftMovesFiresAndLeaves(string prefab, float x, float y, float dx, float dy, bool absolute, string shot, int shots, float life)

@@ -12,14 +12,14 @@ public class HealthTests
 	}
 
 	// Damage by what hits: enemyLazer, bossLazer, enemy, tweenPlan; the life-up bonus; the heart
-	// after the first life and at game over; the best-score key saved at game over.
+	// after the first life and at game over; the level's best score saved at game over.
 	[Theory]
-	[InlineData(1, 4, 8, 10, 12, 25, "heart_array0", null)]
-	[InlineData(2, 3, 8, 8, 10, 20, "heart_array2", null)]
-	[InlineData(3, 3, 8, 8, 10, 20, "heart_array2", "BEST3")]
-	[InlineData(4, 3, 6, 8, 10, 20, "heart_array2", "BEST4")]
-	[InlineData(5, 2, 6, 6, 8, 25, "heart_array2", "BEST5")]
-	public void HitsCostHealthThenLivesThenTheGameIsOver(int level, int lazer, int boss, int enemy, int tween, int bonus, string lastHeart, string best)
+	[InlineData(1, 4, 8, 10, 12, 25, "heart_array0")]
+	[InlineData(2, 3, 8, 8, 10, 20, "heart_array2")]
+	[InlineData(3, 3, 8, 8, 10, 20, "heart_array2")]
+	[InlineData(4, 3, 6, 8, 10, 20, "heart_array2")]
+	[InlineData(5, 2, 6, 6, 8, 25, "heart_array2")]
+	public void HitsCostHealthThenLivesThenTheGameIsOver(int level, int lazer, int boss, int enemy, int tween, int bonus, string lastHeart)
 	{
 		Session s = Quiet(level, "lives=2 fire=2 2nd=1");
 		Assert.Equal("100", Text("life"));
@@ -55,7 +55,7 @@ public class HealthTests
 		Assert.Equal(0, Pref("fire"));
 		Assert.Equal(level == 1 ? 1 : 0, Pref("2nd"));
 		if (level == 1) Assert.Equal(2, Pref("lives"));
-		Assert.Equal(best == null ? 0 : 321, Pref(best ?? "BEST1"));
+		Assert.Equal(321, Pref("BEST" + level));
 		Assert.Contains("scene: Level" + level, s.Run("tap overReplay"));
 	}
 

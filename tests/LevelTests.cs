@@ -35,7 +35,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void MovesStopAtTheEdgeAndAtAWallAndTheMouseSpendsABoostInLevel1()
+	public void MovesStopAtTheEdgeAndAtAWallAndTheMouseOrATouchSpendsABoostInLevel1()
 	{
 		Session s = new Session();
 		s.Run("load Level1", "hold Horizontal -1", "wait 3");
@@ -43,9 +43,20 @@ public class LevelTests
 		Obj("Left").transform.position = new Vector3(2, 0, 1);
 		s.Run("hold Horizontal 1", "wait 3");
 		Assert.InRange(Pos("Player_Heli").x, 0.9f, 1.1f);
+		// A device reports a tap as a touch and a mouse click on the same frame.
+		Rect boost = Get<GUITexture>("boost").screenRect;
+		Input.touchList.Add(new Touch { phase = TouchPhase.Began, position = new Vector2(boost.x + 40, boost.y + 40) });
 		s.Run("hold Horizontal 0", "click boost");
+		Input.touchList.Clear();
 		Assert.Equal(1, Pref("Boost"));
-		Assert.Single(All("booster(Clone)"));
+		AudioSource sound = All("booster(Clone)").Single().GetComponent<AudioSource>();
+		Assert.Equal("boost_sound", sound.lastShot.name);
+		sound.lastShot = null;
+		s.Run("wait 0.1");
+		Assert.Null(sound.lastShot);
+		s.Run("click boost");
+		Assert.Equal(0, Pref("Boost"));
+		Assert.Equal(2, All("booster(Clone)").Count);
 	}
 
 	static readonly string[] waves = { "enemyShip", "enemyShip1", "Jet", "enemyJet", "EnemyJet", "Jet3", "Jet4", "Plan1", "tweenPlan", "Plane3",

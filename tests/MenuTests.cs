@@ -19,6 +19,8 @@ public class MenuTests
 		Assert.True(Get<AudioSource>("Menu").isPlaying);
 		Assert.Equal("audiobSelectors1", Get<GUITexture>("audiob").texture.name);
 		Assert.Contains("open https://play.google.com/store/apps/developer?id=Example+Games", s.Run("tap more"));
+		s.Run("tap credit");
+		Assert.Equal("creditSelectors1", Get<GUITexture>("credit").texture.name);
 		Assert.Contains("no scene: Nowhere", s.Run("load Nowhere"));
 		Assert.Contains("cannot tap nothing", s.Run("tap nothing"));
 		Assert.Equal("StartScene 1", Application.loadedLevelName);
@@ -62,9 +64,10 @@ public class MenuTests
 	[Fact]
 	public void LevelSelectPlaysAnUnlockedLevelAndStartsEachVisitAtTheFirst()
 	{
-		Session s = new Session("unlocked=1");
+		Session s = new Session("unlocked=1 BEST1=5 BEST2=7");
 		s.Run("tap play", "tap next", "tap back", "tap play");
 		Assert.Equal(0, selection.LevelIndex);
+		Assert.Equal("5", Text("scoring"));
 		s.Run("tap next");
 		Assert.Null(Obj("lockedImg"));
 		Assert.Contains("scene: Level2", s.Run("tap play"));
