@@ -20,7 +20,7 @@ public class Movement2 : MonoBehaviour
 
 	public Movement2()
 	{
-		center = new Vector3((float)0, (float)1, (float)0);
+		center = new Vector3(0f, 1f, 0f);
 		radiusA = 5;
 		radiusB = 10;
 		speed = 1;
@@ -37,7 +37,7 @@ public class Movement2 : MonoBehaviour
 		x = radiusA * Mathf.Tan(angle);
 		y = radiusB * Mathf.Cos(angle);
 		// Depth offset is always 1, so the default center gives z = 1.
-		transform.position = center + new Vector3(x, y, (float)1);
+		transform.position = center + new Vector3(x, y, 1f);
 	}
 
 	public virtual void Main()

@@ -17,7 +17,7 @@ public class Plane3 : MonoBehaviour
 	{
 		// After this rotation, moving along negative local z sets the jet's travel direction on
 		// screen.
-		transform.Rotate((float) - 90, 180, 0, Space.World);
+		transform.Rotate(-90, 180, 0, Space.World);
 	}
 	
 	public virtual void  Update ()

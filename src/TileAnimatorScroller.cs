@@ -19,7 +19,7 @@ public class TileAnimatorScroller : MonoBehaviour
 		// Calculate index
 		int index = (int)(Time.time * framesPerSecond);
 		// repeat when exhausting all frames
-		index =(int) index % (uvAnimationTileX * uvAnimationTileY);
+		index = index % (uvAnimationTileX * uvAnimationTileY);
 		
 		// Size of every tile
 		Vector2 size = new Vector2(1.0f / uvAnimationTileX, 1.0f / uvAnimationTileY);

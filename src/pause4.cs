@@ -46,7 +46,7 @@ public class pause4 : MonoBehaviour {
 						resume.texture = resumeSelectors [1];
 						Time.timeScale = 1;
 						// Moves the menu back off-screen to y = 0.7 when resuming.
-						gm.transform.position = new Vector3 (0, (float).7, 1);
+						gm.transform.position = new Vector3 (0, 0.7f, 1);
 						audio.Play ();
 					}
 					

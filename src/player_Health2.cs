@@ -176,7 +176,7 @@ public class player_Health2 : MonoBehaviour {
 	}
 	
 	public virtual void killPlayer() {
-		GameObject.Destroy((player_script) GetComponent(typeof(player_script)));
+		GameObject.Destroy(GetComponent(typeof(player_script)));
 	}
 	
 	public virtual void startExplossion() {

@@ -152,7 +152,7 @@ public class player_Health4 : MonoBehaviour
 	
 	public virtual void  killPlayer ()
 	{
-		Destroy((player_script)GetComponent(typeof(player_script)));
+		Destroy(GetComponent(typeof(player_script)));
 	}
 	
 	public virtual void  startExplossion ()

@@ -21,10 +21,10 @@ public class throw_Coins : MonoBehaviour
 		int index = (int)(Time.time * framesPerSecond);
 		index = index % (uvAnimationTileX * uvAnimationTileY);
 		// Size of every tile
-		Vector2 size = new Vector2((float)1 / uvAnimationTileX, (float)1 / uvAnimationTileY);
+		Vector2 size = new Vector2(1.0f / uvAnimationTileX, 1.0f / uvAnimationTileY);
 
 		int uIndex = index % uvAnimationTileX;
-		int vIndex = (int)(index / (float)uvAnimationTileX);
+		int vIndex = index / uvAnimationTileX;
 		// V is flipped because texture coordinates start at the bottom, which makes row 0 the top
 		// strip. For 5x1, tile 2 gives offset (0.4, 0).
 		Vector2 offset = new Vector2(uIndex * size.x, 1.0f - size.y - vIndex * size.y);

@@ -17,10 +17,10 @@ public class throw_Life : MonoBehaviour
 		// The sheet has 8 frames stacked vertically. At 10 fps, t = 0.3 s gives frame 3.
 		index = index % (uvAnimationTileX * uvAnimationTileY);
 		// Size of every tile
-		Vector2 size = new Vector2((float)1 / uvAnimationTileX, (float)1 / uvAnimationTileY);
+		Vector2 size = new Vector2(1.0f / uvAnimationTileX, 1.0f / uvAnimationTileY);
 
 		int uIndex = index % uvAnimationTileX;
-		int vIndex = (int)(index / (float)uvAnimationTileX);
+		int vIndex = index / uvAnimationTileX;
 		// Rows are counted from the top: frame 3 gives offset (0, 1 - 0.125 - 0.375) = (0, 0.5).
 		Vector2 offset = new Vector2(uIndex * size.x, 1.0f - size.y - vIndex * size.y);
 
