@@ -23,9 +23,8 @@ public class BuyNow : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		bool x =  true;
 			
-		if(Shop.activate==x)
+		if(Shop.activate==true)
 		{
 			pause.active = true;
 			
@@ -38,7 +37,7 @@ public class BuyNow : MonoBehaviour {
 		}
 		
 		// Once the HUD is back, the flag is cleared so the restore runs only once.
-		if(pause.active==x)
+		if(pause.active==true)
 		{Shop.activate = false;}
 		
 		if(Input.touchCount>0)

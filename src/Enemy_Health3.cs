@@ -86,22 +86,19 @@ public class Enemy_Health3 : MonoBehaviour {
 			GameObject.Find("Player_Heli").SendMessage("stopAudio");
 			Debug.Log("audiostop");
 			bestScore();
-			{
-				// Raises "unlocked" to the number of the level just beaten, by scene name; other
-				// scenes change nothing.
-				string scope5 = Application.loadedLevelName;
-				if(scope5 == "Level1") {
-					PlayerPrefs.SetInt("unlocked", Mathf.Max(1, PlayerPrefs.GetInt("unlocked")));
-				}
-				else if(scope5 == "Level2") {
-					PlayerPrefs.SetInt("unlocked", Mathf.Max(2, PlayerPrefs.GetInt("unlocked")));
-				}
-				else if(scope5 == "Level3") {
-					PlayerPrefs.SetInt("unlocked", Mathf.Max(3, PlayerPrefs.GetInt("unlocked")));
-				}
-				else if(scope5 == "Level4") {
-					PlayerPrefs.SetInt("unlocked", Mathf.Max(4, PlayerPrefs.GetInt("unlocked")));
-				}
+			// Raises "unlocked" to the number of the level just beaten, by scene name; other
+			// scenes change nothing.
+			if(Application.loadedLevelName == "Level1") {
+				PlayerPrefs.SetInt("unlocked", Mathf.Max(1, PlayerPrefs.GetInt("unlocked")));
+			}
+			else if(Application.loadedLevelName == "Level2") {
+				PlayerPrefs.SetInt("unlocked", Mathf.Max(2, PlayerPrefs.GetInt("unlocked")));
+			}
+			else if(Application.loadedLevelName == "Level3") {
+				PlayerPrefs.SetInt("unlocked", Mathf.Max(3, PlayerPrefs.GetInt("unlocked")));
+			}
+			else if(Application.loadedLevelName == "Level4") {
+				PlayerPrefs.SetInt("unlocked", Mathf.Max(4, PlayerPrefs.GetInt("unlocked")));
 			}
 		}
 	}

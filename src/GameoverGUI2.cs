@@ -23,25 +23,19 @@ public class GameoverGUI2 : MonoBehaviour {
 				if(t.phase == TouchPhase.Began) {
 					if(home.HitTest(t.position)) {
 						home.texture = homeSelectors[0];
-						{
-							int scope4 = PlayerPrefs.GetInt("ON");
-							if(scope4 == 0) {
-								audio.PlayOneShot(button_click);
-							}
-							else if(scope4 == 1) {
-								audio.Stop();
-							}
+						if(PlayerPrefs.GetInt("ON") == 0) {
+							audio.PlayOneShot(button_click);
+						}
+						else if(PlayerPrefs.GetInt("ON") == 1) {
+							audio.Stop();
 						}
 					}
 					else if(replay.HitTest(t.position)) {
-						{
-							int scope5 = PlayerPrefs.GetInt("ON");
-							if(scope5 == 0) {
-								audio.PlayOneShot(button_click);
-							}
-							else if(scope5 == 1) {
-								audio.Stop();
-							}
+						if(PlayerPrefs.GetInt("ON") == 0) {
+							audio.PlayOneShot(button_click);
+						}
+						else if(PlayerPrefs.GetInt("ON") == 1) {
+							audio.Stop();
 						}
 						replay.texture = replaySelectors[0];
 					}

@@ -102,9 +102,8 @@ public class Plyr_script3 : MonoBehaviour
 	public void CreateEnemyShip()
 	{
 		//throw the enemy real time
-		var fl = true;
 		int x=3,y=4;
-		if(check==fl) 
+		if(check==true) 
 			Instantiate(enemyShip,new Vector3(x,y,1),Quaternion.identity);
 		
 	}
@@ -112,9 +111,8 @@ public class Plyr_script3 : MonoBehaviour
 	public void CreateEnemyShip1()
 	{
 		//throw the enemy real time
-		var fl = true;
 		int x=-3,y=4;
-		if(check==fl)
+		if(check==true)
 			Instantiate(enemyShip1,new Vector3(x,y,1),Quaternion.identity);
 	}
 	

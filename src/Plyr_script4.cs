@@ -147,18 +147,16 @@ public class Plyr_script4 : MonoBehaviour
 	}
 	public void CreateEnemyShip()
 	{
-	  bool isCheck = true;
 	    int isx = 3; 
 		int isy = 4;
-	if(check == isCheck)
+	if(check == true)
 		Instantiate(enemyShip,new Vector3(isx,isy,1f), Quaternion.identity);
      }
 	public void CreateEnemyShip1()
 	{
-	  bool isCheck = true;
 	    int isx = -3; 
 		int isy = 4;
-			if(check == isCheck)
+			if(check == true)
 			Instantiate(enemyShip1,new Vector3(isx,isy,1f), Quaternion.identity);
     }
 	
@@ -168,8 +166,7 @@ public class Plyr_script4 : MonoBehaviour
 	/// </summary>
 	public void CreateDelay()
 	{
-		 bool isCheck = true;
-    	if(check == isCheck)
+    	if(check == true)
 			check = false;
 		else 
 		{

@@ -40,7 +40,6 @@ public class Coins : MonoBehaviour {
 	{
 		
 		
-		bool i = true;
 		// Picks a random reward from RandomCoin; Random.Range with ints excludes the upper bound,
 		// so every entry can be picked. An empty array throws.
 		int rand = RandomCoin[Random.Range(0,RandomCoin.Length)];
@@ -49,7 +48,7 @@ public class Coins : MonoBehaviour {
 		image.text = "+" + rand;
 		
 		// Both branches show the reward text for 0.9 s then hide it.
-		if(image.active == i)
+		if(image.active == true)
 		{
 		image.active = false;
 			 image.active = true;

@@ -27,8 +27,6 @@ public class missionComplte : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		// contact is always true, so the ad loads only while Adbool is still true.
-		var contact = true;
 		if (Input.touchCount > 0) {
 			foreach (Touch touch in Input.touches) {
 				
@@ -58,7 +56,7 @@ public class missionComplte : MonoBehaviour
 					if (next.HitTest (touch.position)) {
 					// Adbool is set false once the interstitial loads, so it cannot load again
 					// before the scene changes.
-					if(Adbool == contact)
+					if(Adbool == true)
 					{
 					AdmobAdds.Load_Interstitial();
 					Adbool = false;

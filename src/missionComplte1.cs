@@ -16,14 +16,11 @@ public class missionComplte1 : MonoBehaviour {
 	/// </summary>
 	public virtual void Start() {
 		Adbool = true;
-		{
-			int scope1 = PlayerPrefs.GetInt("ON");
-			if(scope1 == 0) {
-				audio.Play();
-			}
-			else if(scope1 == 1) {
-				audio.Stop();
-			}
+		if(PlayerPrefs.GetInt("ON") == 0) {
+			audio.Play();
+		}
+		else if(PlayerPrefs.GetInt("ON") == 1) {
+			audio.Stop();
 		}
 	}
 	
@@ -37,25 +34,19 @@ public class missionComplte1 : MonoBehaviour {
 				if(t.phase == TouchPhase.Began) {
 					if(home.HitTest(t.position)) {
 						home.texture = homeSelectors[0];
-						{
-							int scope2 = PlayerPrefs.GetInt("ON");
-							if(scope2 == 0) {
-								audio.PlayOneShot(button_click);
-							}
-							else if(scope2 == 1) {
-								audio.Stop();
-							}
+						if(PlayerPrefs.GetInt("ON") == 0) {
+							audio.PlayOneShot(button_click);
+						}
+						else if(PlayerPrefs.GetInt("ON") == 1) {
+							audio.Stop();
 						}
 					}
 					else if(next.HitTest(t.position)) {
-						{
-							int scope3 = PlayerPrefs.GetInt("ON");
-							if(scope3 == 0) {
-								audio.PlayOneShot(button_click);
-							}
-							else if(scope3 == 1) {
-								audio.Stop();
-							}
+						if(PlayerPrefs.GetInt("ON") == 0) {
+							audio.PlayOneShot(button_click);
+						}
+						else if(PlayerPrefs.GetInt("ON") == 1) {
+							audio.Stop();
 						}
 						next.texture = nextSelectors[0];
 					}

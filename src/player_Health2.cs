@@ -55,17 +55,11 @@ public class player_Health2 : MonoBehaviour {
 	/// lives, so it needs at least five entries.
 	/// </summary>
 	public virtual void Update() {
-		{
-			int scope1 = lives;
-			if(scope1 == 3) {
-				heart.texture = heart_array[3];
-			}
+		if(lives == 3) {
+			heart.texture = heart_array[3];
 		}
-		{
-			int scope2 = lives;
-			if(scope2 == 4) {
-				heart.texture = heart_array[4];
-			}
+		if(lives == 4) {
+			heart.texture = heart_array[4];
 		}
 		// Each time health hits 0, one life goes and health refills to 100, with a camera shake
 		// from the "Cam" clip.
@@ -75,17 +69,11 @@ public class player_Health2 : MonoBehaviour {
 			life.text = (string.Empty + curHealth);
 			GameObject cam1 = GameObject.Find("Camera");
 			cam1.animation.Play("Cam");
-			{
-				int scope3 = lives;
-				if(scope3 == 2) {
-					heart.texture = heart_array[0];
-				}
+			if(lives == 2) {
+				heart.texture = heart_array[0];
 			}
-			{
-				int scope4 = lives;
-				if(scope4 == 1) {
-					heart.texture = heart_array[1];
-				}
+			if(lives == 1) {
+				heart.texture = heart_array[1];
 			}
 			// On the last life, the object is destroyed, the game-over screen shown and the
 			// helicopter audio stopped. Destroy only acts after this frame, so the rest of the
