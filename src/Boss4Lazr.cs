@@ -23,15 +23,15 @@ public class Boss4Lazr: MonoBehaviour
         Destroy(gameObject, 8);
         
         //when they all deplete than destroy self
-        var test = Enemy_Health1.curHealth;
+        var health1 = Enemy_Health1.curHealth;
         // Enemy health values are static, so any one below zero clears every boss laser in the
         // scene.
-        var test1 = Enemy_Health2.curHealth;
-        var test2 = Enemy_Health3.curHealth;
-        var test3 = Enemy_Health4.curHealth;
-        var test4 = Enemy_Health5.curHealth;
+        var health2 = Enemy_Health2.curHealth;
+        var health3 = Enemy_Health3.curHealth;
+        var health4 = Enemy_Health4.curHealth;
+        var health5 = Enemy_Health5.curHealth;
         // Strictly below zero; a health of exactly 0 does not trigger this.
-        if (test < 0 || test1 < 0 || test2 < 0 || test3 < 0|| test4 <0) {
+        if (health1 < 0 || health2 < 0 || health3 < 0 || health4 < 0|| health5 <0) {
             //destroy
             Destroy(gameObject);
         }

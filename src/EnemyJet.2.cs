@@ -40,8 +40,8 @@ public class EnemyJet : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		var gSP = speed * Time.deltaTime * -1;
-		transform.Translate(new Vector3(0, gSP, 0));
+		var moveDist = speed * Time.deltaTime * -1;
+		transform.Translate(new Vector3(0, moveDist, 0));
 		// A shot fires only once Time.time reaches nextEnemyShot, then waits efireRate seconds
 		// before the next.
 		if((Time.time < nextEnemyShot)){

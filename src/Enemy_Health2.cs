@@ -106,8 +106,8 @@ public class Enemy_Health2 : MonoBehaviour {
 
 
 			// Player_Heli must have a stopAudio receiver, or SendMessage logs an error.
-			GameObject sc=GameObject.Find ("Player_Heli");
-				sc.SendMessage("stopAudio");
+			GameObject player=GameObject.Find ("Player_Heli");
+				player.SendMessage("stopAudio");
 			Debug.Log("audiostop");
 
 

@@ -80,9 +80,9 @@ public class Enemy_Health3 : MonoBehaviour {
 			cam2.animation.Play("Cam");
 			// Needs an object tagged "mission" with a "slideDown" clip; FindWithTag returns null
 			// if there is none.
-			GameObject game1 = GameObject.FindWithTag("mission");
-			Debug.Log(game1.tag);
-			game1.animation.Play("slideDown");
+			GameObject mission = GameObject.FindWithTag("mission");
+			Debug.Log(mission.tag);
+			mission.animation.Play("slideDown");
 			GameObject.Find("Player_Heli").SendMessage("stopAudio");
 			Debug.Log("audiostop");
 			bestScore();

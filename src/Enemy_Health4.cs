@@ -125,12 +125,12 @@ public class Enemy_Health4: MonoBehaviour
             tempCamera.animation.Play("Cam");
             
             //show cutscene called
-            GameObject efire = GameObject.FindWithTag("mission");
+            GameObject mission = GameObject.FindWithTag("mission");
             // FindWithTag returns null without an object tagged "mission", and this line then
             // throws.
-            Debug.Log(efire.tag);
+            Debug.Log(mission.tag);
             // Needs a legacy Animation clip "slideDown4" on that object.
-            efire.animation.Play("slideDown4");
+            mission.animation.Play("slideDown4");
             
             //stops audio when gameover
             GameObject.Find("Player_Heli").SendMessage("stopAudio");

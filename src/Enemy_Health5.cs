@@ -76,8 +76,8 @@ public class Enemy_Health5 : MonoBehaviour
 			float x = transform.position.x;
 			float y = transform.position.y;
 			Instantiate(explossion, transform.position, transform.rotation);
-			GameObject campAnimation = GameObject.Find("Camera");
-			campAnimation.animation.Play("Cam");
+			GameObject camera = GameObject.Find("Camera");
+			camera.animation.Play("Cam");
 			GameObject Missioncomplete = GameObject.FindWithTag("mission");
 			Debug.Log(Missioncomplete.tag);
 			Missioncomplete.animation.Play("slideDown");

@@ -33,10 +33,10 @@ public class Movement3 : MonoBehaviour
         angle += speed * Time.deltaTime;
         // Tangent diverges near odd multiples of pi/2 (about 1.57 s at speed 1), so x jumps to
         // huge values and flips sign; the path repeats every pi radians.
-        float num = radiusA * Mathf.Tan(angle);
-        float num2 = radiusB * Mathf.Sin(angle);
+        float x = radiusA * Mathf.Tan(angle);
+        float y = radiusB * Mathf.Sin(angle);
         // Z always stays one unit past center.z.
-        transform.position = center + new Vector3(num, num2, 1f);
+        transform.position = center + new Vector3(x, y, 1f);
     }
 
     public virtual void wait()

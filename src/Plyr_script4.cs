@@ -260,12 +260,12 @@ public class Plyr_script4 : MonoBehaviour
 		else
 		{
 		if (Input.touchCount > 0) {
-			foreach (Touch ua in Input.touches) {
+			foreach (Touch touch in Input.touches) {
 
 				// A boost fires only on the first frame of a touch on the boost button, so holding
 				// a finger down spends just one boost.
-				if (ua.phase == TouchPhase.Began)
-						if (boost.HitTest (ua.position)) {
+				if (touch.phase == TouchPhase.Began)
+						if (boost.HitTest (touch.position)) {
 							if (fire_boost > 0) {
            		
 			int  isx = 0;

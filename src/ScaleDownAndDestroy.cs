@@ -14,8 +14,8 @@ public class ScaleDownAndDestroy : MonoBehaviour
 	public virtual void Update ()
 	{
 		// Moves along local negative y at speed units per second.
-		float x = speed * Time.deltaTime * -1;
-		transform.Translate(new Vector3(0,x,0));
+		float moveDist = speed * Time.deltaTime * -1;
+		transform.Translate(new Vector3(0,moveDist,0));
 		
 		
 		// Scale is forced to this fixed value every frame, overriding any change made elsewhere.

@@ -86,11 +86,11 @@ public class Start_Scene : MonoBehaviour
 	
 		// A press is split across phases. Began swaps a button to its pressed texture at index 0.
 		// Ended restores index 1 and runs the action.
-		foreach(Touch ua in Input.touches)
+		foreach(Touch touch in Input.touches)
 
-			if(ua.phase == TouchPhase.Began)
+			if(touch.phase == TouchPhase.Began)
 			{
-				if(play.HitTest(ua.position)) 
+				if(play.HitTest(touch.position)) 
 					{
 
 						if(PlayerPrefs.GetInt("ON")==0) 
@@ -102,7 +102,7 @@ public class Start_Scene : MonoBehaviour
 
 						play.texture = playSelectors[0];
 
-					} else if(audiob.HitTest(ua.position))
+					} else if(audiob.HitTest(touch.position))
 							
 						{	
 							// The click is played before the flag is read, so every toggle issues
@@ -130,7 +130,7 @@ public class Start_Scene : MonoBehaviour
 				}
 
 		}
-						else if(more.HitTest(ua.position)) 
+						else if(more.HitTest(touch.position)) 
 						{
 
 						if(PlayerPrefs.GetInt("ON")==0) 
@@ -143,7 +143,7 @@ public class Start_Scene : MonoBehaviour
 						more.texture = moreSelectors[0];
 
 					} 
-						else if(credit.HitTest(ua.position))
+						else if(credit.HitTest(touch.position))
 							
 						{	
 							if(PlayerPrefs.GetInt("ON")==0) 
@@ -157,26 +157,26 @@ public class Start_Scene : MonoBehaviour
 						}	
 			}
 		
-			else if(ua.phase == TouchPhase.Ended)
+			else if(touch.phase == TouchPhase.Ended)
 			{
 				// A button acts only if the finger lifts over it. Otherwise it keeps the pressed
 				// texture set at Began.
-				if(play.HitTest(ua.position)) 
+				if(play.HitTest(touch.position)) 
 				{
 				play.texture = playSelectors[1];
 
 				Application.LoadLevel("SelectLevel");
 
-				} else if(audiob.HitTest(ua.position))
+				} else if(audiob.HitTest(touch.position))
 				{	
 			
-				} else if(more.HitTest(ua.position)) 
+				} else if(more.HitTest(touch.position)) 
 				{
 				more.texture = moreSelectors[1];
 
 				Application.OpenURL("https://play.google.com/store/apps/developer?id=Example+Games");
 
-				} else if(credit.HitTest(ua.position))
+				} else if(credit.HitTest(touch.position))
 				{
 				credit.texture = creditSelectors[1];
 				}

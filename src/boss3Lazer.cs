@@ -17,14 +17,14 @@ using UnityEngine;
 				
 			transform.Translate(new Vector3(0,speed*Time.deltaTime*-1,0));
 			Destroy(gameObject,7);
-			float x = Enemy_Health1.curHealth;
-			float y = Enemy_Health2.curHealth;
-			float z = Enemy_Health3.curHealth;
-			float o = Enemy_Health4.curHealth;
-			float p = Enemy_Health5.curHealth;
+			float health1 = Enemy_Health1.curHealth;
+			float health2 = Enemy_Health2.curHealth;
+			float health3 = Enemy_Health3.curHealth;
+			float health4 = Enemy_Health4.curHealth;
+			float health5 = Enemy_Health5.curHealth;
 			// Any of the five health values dropping below zero clears this shot at once, so boss
 			// shots vanish when a health pool is emptied.
-			if(x<0||y<0||z<0||o<0||p<0)
+			if(health1<0||health2<0||health3<0||health4<0||health5<0)
 				Destroy(gameObject);
 				
 		}

@@ -19,12 +19,12 @@ using UnityEngine;
 				
 			transform.Translate(new Vector3(0,speed*Time.deltaTime*-1,0));
 			Destroy(gameObject,7);
-			float x = Enemy_Health1.curHealth;
-			float y = Enemy_Health2.curHealth;
-			float z = Enemy_Health3.curHealth;
-			float o = Enemy_Health4.curHealth;
-			float p = Enemy_Health5.curHealth;
-			if(x<0||y<0||z<0||o<0||p<0)
+			float health1 = Enemy_Health1.curHealth;
+			float health2 = Enemy_Health2.curHealth;
+			float health3 = Enemy_Health3.curHealth;
+			float health4 = Enemy_Health4.curHealth;
+			float health5 = Enemy_Health5.curHealth;
+			if(health1<0||health2<0||health3<0||health4<0||health5<0)
 				Destroy(gameObject);
 				
 		}

@@ -26,8 +26,8 @@ public class enemyLazer : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		var gSP = speed * Time.deltaTime * -1;
-		transform.Translate(new Vector3(0, gSP, 0));
+		var moveDist = speed * Time.deltaTime * -1;
+		transform.Translate(new Vector3(0, moveDist, 0));
 		// Called every frame, so this keeps a 12 second destroy pending on the shot.
 		Destroy(gameObject, 12);
 	}	

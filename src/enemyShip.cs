@@ -28,8 +28,8 @@ public class enemyShip : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		var gSP = speed * Time.deltaTime * -1;
-		transform.Translate(new Vector3(0, gSP, 0));
+		var moveDist = speed * Time.deltaTime * -1;
+		transform.Translate(new Vector3(0, moveDist, 0));
 		if((Time.time < nextEnemyShot)){
 		}else{
 			// A shot spawns every 0.5 seconds, offset 0.3 left and 0.2 up from the ship, at z = 1.

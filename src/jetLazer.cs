@@ -16,8 +16,8 @@ public class jetLazer : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		var gSP = speed * Time.deltaTime * -1;
-		transform.Translate(new Vector3(0, gSP, 0));
+		var moveDist = speed * Time.deltaTime * -1;
+		transform.Translate(new Vector3(0, moveDist, 0));
 		Destroy(gameObject, 12);
 	}	
 	

@@ -28,9 +28,9 @@ public class missionComplte3 : MonoBehaviour {
 	/// </summary>
 	public void Update () {
 		if (Input.touchCount > 0) {
-			foreach (Touch ub in Input.touches) {
-				if (ub.phase == TouchPhase.Began) {
-					if (home.HitTest (ub.position)) {
+			foreach (Touch touch in Input.touches) {
+				if (touch.phase == TouchPhase.Began) {
+					if (home.HitTest (touch.position)) {
 						home.texture = homeSelectors [0];
 						// Click sound plays only when the "ON" setting is 0, which matches the
 						// music rule in Start.
@@ -42,7 +42,7 @@ public class missionComplte3 : MonoBehaviour {
 					
 						
 						
-					} else if (next.HitTest (ub.position)) {
+					} else if (next.HitTest (touch.position)) {
 						if (PlayerPrefs.GetInt ("ON") == 0) {
 							audio.PlayOneShot (button_click);
 						} else if (PlayerPrefs.GetInt ("ON") == 1) {
@@ -52,14 +52,14 @@ public class missionComplte3 : MonoBehaviour {
 						next.texture = nextSelectors [0];
 					}
 				} 
-				else if (ub.phase == TouchPhase.Ended) {
-					if (home.HitTest (ub.position)) {
+				else if (touch.phase == TouchPhase.Ended) {
+					if (home.HitTest (touch.position)) {
 						AdmobAdds.Load_Interstitial ();
 						home.texture = homeSelectors [1];
 						Application.LoadLevel ("StartScene 1");
 					}
 
-					if (next.HitTest (ub.position)) {
+					if (next.HitTest (touch.position)) {
 						AdmobAdds.Load_Interstitial ();
 						next.texture = nextSelectors [0];
 						Application.LoadLevel ("Level5");

@@ -20,29 +20,29 @@ public class pause4 : MonoBehaviour {
 	
 	public void Update () {
 		if (Input.touchCount > 0) {
-			foreach (Touch ub in Input.touches) {
-				if (ub.phase == TouchPhase.Began) {
-					if (pause.HitTest (ub.position)) {
+			foreach (Touch touch in Input.touches) {
+				if (touch.phase == TouchPhase.Began) {
+					if (pause.HitTest (touch.position)) {
 						AdmobAdds.Load_Interstitial ();
 						// Moves the pause menu object into view and freezes gameplay; with
 						// timeScale at 0, timers, Invoke calls and deltaTime movement all stop.
 						gm.transform.position = new Vector3 (0, 0, 1);
 						Time.timeScale = 0;
 						audio.Stop ();
-					} else if (resume.HitTest (ub.position)) {
+					} else if (resume.HitTest (touch.position)) {
 						resume.texture = resumeSelectors [0];
-					} else if (home.HitTest (ub.position)) {
+					} else if (home.HitTest (touch.position)) {
 						home.texture = homeSelectors [0];
-					} else if (replay.HitTest (ub.position)) {
+					} else if (replay.HitTest (touch.position)) {
 						replay.texture = replaySelectors [0];
 					}
 				
-				} else if (ub.phase == TouchPhase.Ended) {
-					if (pause.HitTest (ub.position)) {
+				} else if (touch.phase == TouchPhase.Ended) {
+					if (pause.HitTest (touch.position)) {
 						
 					}
 					
-					if (resume.HitTest (ub.position)) {
+					if (resume.HitTest (touch.position)) {
 						resume.texture = resumeSelectors [1];
 						Time.timeScale = 1;
 						// Moves the menu back off-screen to y = 0.7 when resuming.
@@ -50,7 +50,7 @@ public class pause4 : MonoBehaviour {
 						audio.Play ();
 					}
 					
-					if (home.HitTest (ub.position)) {
+					if (home.HitTest (touch.position)) {
 						
 						
 						home.texture = homeSelectors [1];
@@ -61,7 +61,7 @@ public class pause4 : MonoBehaviour {
 						Application.LoadLevel ("StartScene 1");
 					}
 					
-					if (replay.HitTest (ub.position)) {
+					if (replay.HitTest (touch.position)) {
 						
 						
 						replay.texture = replaySelectors [1];

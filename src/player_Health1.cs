@@ -75,8 +75,8 @@ public class player_Health1 : MonoBehaviour
 			lives--;
 			curHealth = 100;
 			life.text = string.Empty + curHealth;
-			GameObject car= GameObject.Find("Camera");
-			car.animation.Play("Cam");
+			GameObject camera= GameObject.Find("Camera");
+			camera.animation.Play("Cam");
 		}
 		// Game over destroys this object, spawns the explosion and shows the gameover object.
 		if((lives < 1)){

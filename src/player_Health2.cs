@@ -176,11 +176,11 @@ public class player_Health2 : MonoBehaviour {
 	}
 	
 	public virtual void Createlife_Up() {
-		int xRandom;
-		xRandom = 0;
-		int yRandom;
-		yRandom = 4;
-		Instantiate(this.life_Up, new Vector3(xRandom, yRandom, 1.1f), Quaternion.identity);
+		int x;
+		x = 0;
+		int y;
+		y = 4;
+		Instantiate(this.life_Up, new Vector3(x, y, 1.1f), Quaternion.identity);
 	}
 	
 	public virtual void bestScore() {

@@ -48,8 +48,8 @@ public class player_Health4 : MonoBehaviour
 			lives--;
 			curHealth = 100;
 			life.text = "" + curHealth;
-			GameObject campAnimation = GameObject.Find("Camera");
-			campAnimation.animation.Play("Cam");
+			GameObject camera = GameObject.Find("Camera");
+			camera.animation.Play("Cam");
 			if (lives == 2)
 			{
 				heart.texture = heart_array[0];

@@ -76,13 +76,13 @@ public class selection : MonoBehaviour
 
 		if(Input.touchCount > 0)
 		{
-		foreach(Touch ua in Input.touches)
+		foreach(Touch touch in Input.touches)
 
 
 
-			if(ua.phase == TouchPhase.Began)
+			if(touch.phase == TouchPhase.Began)
 			{
-				if(next.HitTest(ua.position)) 
+				if(next.HitTest(touch.position)) 
 
 					{
 
@@ -115,7 +115,7 @@ public class selection : MonoBehaviour
 
 }
 
-					} else if(prev.HitTest(ua.position))
+					} else if(prev.HitTest(touch.position))
 
 					{
 
@@ -145,7 +145,7 @@ public class selection : MonoBehaviour
 
 						}
 
-				} else if(back.HitTest(ua.position))
+				} else if(back.HitTest(touch.position))
 						
 					{
 
@@ -160,7 +160,7 @@ public class selection : MonoBehaviour
 									audio.Stop();
 						back.texture = backSelectors[0];
 
-					} else if(play.HitTest(ua.position))
+					} else if(play.HitTest(touch.position))
 						
 					{
 
@@ -186,14 +186,14 @@ public class selection : MonoBehaviour
 
 			}
 
-			else if(ua.phase == TouchPhase.Ended)
+			else if(touch.phase == TouchPhase.Ended)
 
 			{
-				if(next.HitTest(ua.position)) 
+				if(next.HitTest(touch.position)) 
 					next.texture = nextSelectors[1];
-				else if(prev.HitTest(ua.position)) 
+				else if(prev.HitTest(touch.position)) 
 					prev.texture = prevSelectors[1];
-				else if(back.HitTest(ua.position))
+				else if(back.HitTest(touch.position))
 				{
 					back.texture = backSelectors[1];
 
@@ -202,7 +202,7 @@ public class selection : MonoBehaviour
 				
 				// This is a separate if, so play is checked even when one of the buttons above
 				// matched.
-				if(play.HitTest(ua.position)) 
+				if(play.HitTest(touch.position)) 
 				{
 					play.texture = playSelectors[1];
 				if(LevelIndex <= unlocked)
